@@ -140,12 +140,12 @@ namespace Jeopardy
             }
         }
 
-        private void SpilLyd(string vlydfil)
+        internal static void SpilLyd(string vlydfil)
         {
-            if (System.IO.File.Exists(Application.StartupPath + "./lyde/" + vlydfil))
+            if (System.IO.File.Exists(Application.StartupPath + "/lyde/" + vlydfil))
             {
                 System.Media.SoundPlayer sp = new System.Media.SoundPlayer();
-                sp.SoundLocation = Application.StartupPath + "./lyde/" + vlydfil;
+                sp.SoundLocation = Application.StartupPath + "/lyde/" + vlydfil;
                 sp.LoadCompleted += new AsyncCompletedEventHandler(sp_LoadCompleted);
                 // Loading runs in the background and Play starts from LoadCompleted, so the UI
                 // thread does not wait. A missing file plays nothing and raises no error.
@@ -153,7 +153,7 @@ namespace Jeopardy
             }
         }
 
-        void sp_LoadCompleted(object sender, AsyncCompletedEventArgs e)
+        static void sp_LoadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             ((System.Media.SoundPlayer)sender).Play();
         }

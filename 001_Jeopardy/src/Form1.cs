@@ -89,9 +89,9 @@ namespace Jeopardy
             {
                 // Without an argument, the default background is shown if present, together with
                 // the default board.
-                if (File.Exists(Application.StartupPath + @"./baggrunde/baggrund.jpg"))
+                if (File.Exists(Application.StartupPath + @"/baggrunde/baggrund.jpg"))
                 {
-                    pictureBox1.Load(Application.StartupPath + @"./baggrunde/baggrund.jpg");
+                    pictureBox1.Load(Application.StartupPath + @"/baggrunde/baggrund.jpg");
                 }
                 LoadData("");
             }
@@ -373,7 +373,6 @@ namespace Jeopardy
                         labels[i].Top = ltop;
                         labels[i].Width = (Width / 7) - 10;
                         labels[i].Height = (Height / 8) - 10;
-                        labels[i].Text = girow.ToString();
                     }
                 }
             }
@@ -588,9 +587,9 @@ namespace Jeopardy
                     billedefil = anode.InnerText;
                     // Backgrounds are looked up by file name under the baggrunde folder. A name
                     // not found there leaves the current picture in place.
-                    if (File.Exists(Application.StartupPath + @"./baggrunde/" + billedefil))
+                    if (File.Exists(Application.StartupPath + @"/baggrunde/" + billedefil))
                     {
-                        pictureBox1.Load(Application.StartupPath + @"./baggrunde/" + billedefil);
+                        pictureBox1.Load(Application.StartupPath + @"/baggrunde/" + billedefil);
                     }
                 }
                 anode = va.DocumentElement.SelectSingleNode(@"Settings/SvarTid");
@@ -870,10 +869,10 @@ namespace Jeopardy
         {
             // A name not found under the lyde folder is skipped silently, including the empty
             // default.
-            if (File.Exists(Application.StartupPath + @"./lyde/" + vlydfil))
+            if (File.Exists(Application.StartupPath + @"/lyde/" + vlydfil))
             {
                 System.Media.SoundPlayer sp = new System.Media.SoundPlayer();
-                sp.SoundLocation = Application.StartupPath + @"./lyde/" + vlydfil;
+                sp.SoundLocation = Application.StartupPath + @"/lyde/" + vlydfil;
                 // Loading is asynchronous and sp_LoadCompleted starts playback, so reading the
                 // sound file does not hold up the board.
                 sp.LoadCompleted += new AsyncCompletedEventHandler(sp_LoadCompleted);

@@ -835,14 +835,14 @@ namespace JeopardyQuest
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				filnavn.Text = Path.GetFileName(openFileDialog1.FileName); 
-				if (!File.Exists(Application.StartupPath + "./baggrunde/" + filnavn.Text))
+				if (!File.Exists(Application.StartupPath + "/baggrunde/" + filnavn.Text))
 				{
-					if (!Directory.Exists(Application.StartupPath + "./baggrunde"))
+					if (!Directory.Exists(Application.StartupPath + "/baggrunde"))
 					{
-						Directory.CreateDirectory(Application.StartupPath +  "./baggrunde");
+						Directory.CreateDirectory(Application.StartupPath +  "/baggrunde");
 					}
 
-					File.Copy(openFileDialog1.FileName,Application.StartupPath + "./baggrunde/" + filnavn.Text,true);
+					File.Copy(openFileDialog1.FileName,Application.StartupPath + "/baggrunde/" + filnavn.Text,true);
 				}
 				
 			}
@@ -935,14 +935,14 @@ namespace JeopardyQuest
 			if (openFileDialog2.ShowDialog() == DialogResult.OK)
 			{
 				tb.Text = Path.GetFileName(openFileDialog2.FileName); 
-				if (!File.Exists(Application.StartupPath + "./lyde/" + tb.Text))
+				if (!File.Exists(Application.StartupPath + "/lyde/" + tb.Text))
 				{
-					if (!Directory.Exists(Application.StartupPath + "./lyde"))
+					if (!Directory.Exists(Application.StartupPath + "/lyde"))
 					{
-						Directory.CreateDirectory(Application.StartupPath +  "./lyde");
+						Directory.CreateDirectory(Application.StartupPath +  "/lyde");
 					}
 
-					File.Copy(openFileDialog2.FileName,Application.StartupPath + "./lyde/" + tb.Text,true);
+					File.Copy(openFileDialog2.FileName,Application.StartupPath + "/lyde/" + tb.Text,true);
 				}
 				
 			}
@@ -970,10 +970,10 @@ namespace JeopardyQuest
 				case "timeoutpbtn":
 					tb = timeouttb;break;
 			}
-			if (tb.Text.Length > 0 && File.Exists(Application.StartupPath + "./lyde/" + tb.Text))
+			if (tb.Text.Length > 0 && File.Exists(Application.StartupPath + "/lyde/" + tb.Text))
 			{
 				System.Media.SoundPlayer sp = new System.Media.SoundPlayer();
-                sp.SoundLocation = Application.StartupPath + "./lyde/" + tb.Text;
+                sp.SoundLocation = Application.StartupPath + "/lyde/" + tb.Text;
                 sp.LoadCompleted += new System.ComponentModel.AsyncCompletedEventHandler(sp_LoadCompleted);
                 // Loading runs in the background, and sp_LoadCompleted starts playback, so the
                 // form stays responsive. Each click creates a new player.
@@ -1147,6 +1147,7 @@ namespace JeopardyQuest
 			this.titel.Name = "titel";
 			this.titel.Size = new System.Drawing.Size(504, 20);
 			this.titel.TabIndex = 1;
+			this.titel.TextChanged += new System.EventHandler(this.overskriftfont_TextChanged);
 			// 
 			// label1
 			// 

@@ -1035,12 +1035,12 @@ namespace JeopardyQuest
       this.GetAssTB(sender).Text = Path.GetFileName(this.openFileDialog2.FileName);
       // The box text is set before this check. If a file with that name is already in the folder,
       // nothing is copied and the existing file is kept, even if its content differs.
-      if (File.Exists(Application.StartupPath + "./billeder/" + this.GetAssTB(sender).Text))
+      if (File.Exists(Application.StartupPath + "/billeder/" + this.GetAssTB(sender).Text))
         return;
       // The folder is created on first use, so the copy below has a place to go.
-      if (!Directory.Exists(Application.StartupPath + "./billeder"))
-        Directory.CreateDirectory(Application.StartupPath + "./billeder");
-      File.Copy(this.openFileDialog2.FileName, Application.StartupPath + "./billeder/" + this.GetAssTB(sender).Text, true);
+      if (!Directory.Exists(Application.StartupPath + "/billeder"))
+        Directory.CreateDirectory(Application.StartupPath + "/billeder");
+      File.Copy(this.openFileDialog2.FileName, Application.StartupPath + "/billeder/" + this.GetAssTB(sender).Text, true);
     }
   }
 }
