@@ -61,6 +61,14 @@ namespace Jeopardy.Tests
             return list.Controls.OfType<DeltagerUC>().OrderBy(d => d.Top).ToArray();
         }
 
+        /// <summary>
+        /// A player's results file for today, named as DeltagerUC names it.
+        /// </summary>
+        string ResultFile(string name)
+        {
+            return Path.Combine(Ui.Bin, "Results/" + name.Replace(' ', '_') + "_" + DateTime.Now.ToShortDateString().Replace('/', '-') + ".jsr");
+        }
+
         [Test]
         public void UpdateCheckOffersOnlyANewerVersion()
         {
@@ -214,7 +222,7 @@ namespace Jeopardy.Tests
             {
                 Ui.Click(Ui.Get<Button>(setup, "tilfoejbtn"));
                 Rows(setup.Deltagere).Last().Navn = name;
-                File.Delete(Path.Combine(Ui.Bin, "Results/" + name.Replace(' ', '_') + "_" + DateTime.Now.ToShortDateString().Replace('/', '-') + ".jsr"));
+                File.Delete(ResultFile(name));
             }
             setup.Close();
 
@@ -231,7 +239,7 @@ namespace Jeopardy.Tests
             for (int i = 0; i < 2; i++)
             {
                 XmlDocument doc = new XmlDocument();
-                doc.Load(Path.Combine(Ui.Bin, "Results/" + names[i].Replace(' ', '_') + "_" + DateTime.Now.ToShortDateString().Replace('/', '-') + ".jsr"));
+                doc.Load(ResultFile(names[i]));
                 XmlNode r = doc.SelectSingleNode("SpillerResultater/Resultat");
                 Assert.AreEqual("Dyr", r["Category"].InnerText);
                 Assert.AreEqual("300", r["CategoryValue"].InnerText);
