@@ -148,23 +148,46 @@ namespace Jeopardy.Tests
             Ui.Click(Ui.Get<Button>(game, "indlaesbtn"));
             Assert.AreEqual("Quiz aften", Labels[36].Text);
 
-            string bad = Path.Combine(Ui.TempDir(), "bad.jpd");
-            File.WriteAllText(bad, "ikke xml");
-            Ui.Answer(bad, "OK");
-            Ui.Click(Ui.Get<Button>(game, "indlaesbtn"));
-            Assert.AreEqual("Filen er ikke en gyldig Jeopardy fil", Ui.Message);
-            Assert.AreEqual("Quiz aften", Labels[36].Text);
-            Assert.AreEqual("Dyr", Labels[0].Text);
+            // A file that is not XML, and an XML file that is not a board (a category file), are
+            // refused alike.
+            string dir = Ui.TempDir();
+            File.WriteAllText(Path.Combine(dir, "bad.jpd"), "ikke xml");
+            File.WriteAllText(Path.Combine(dir, "kat.jpk"), "<Category DisplayName=\"Sport\"/>");
+            foreach (string bad in new[] { "bad.jpd", "kat.jpk" })
+            {
+                Ui.Message = null;
+                Ui.Answer(Path.Combine(dir, bad), "OK");
+                Ui.Click(Ui.Get<Button>(game, "indlaesbtn"));
+                Assert.AreEqual("Filen er ikke en gyldig Jeopardy fil", Ui.Message);
+                Assert.AreEqual("Quiz aften", Labels[36].Text);
+                Assert.AreEqual("Dyr", Labels[0].Text);
+            }
         }
 
         [Test]
         public void GenstartBringsBackPlayedValues()
         {
-            Start(Path.Combine(Ui.Data, "Quiz.jpd"));
+            string file = Path.Combine(Ui.TempDir(), "Quiz.jpd");
+            File.Copy(Path.Combine(Ui.Data, "Quiz.jpd"), file);
+            Start(file);
             Done(Play(4));
             Assert.IsFalse(Labels[10].Visible);
             Ui.Click(Ui.Get<Button>(game, "genstartbtn"));
             Assert.IsTrue(Labels.Skip(6).Take(30).All(l => l.Visible));
+
+            // A question still open is closed, and the player and score buttons come back.
+            QuestionCtrl q = Play(5);
+            Ui.Click(Ui.Get<Button>(game, "genstartbtn"));
+            Assert.IsFalse(Ui.Get<PictureBox>(game, "pictureBox1").Controls.Contains(q));
+            Assert.IsTrue(Ui.Get<Button>(game, "spillerebtn").Visible && Ui.Get<Button>(game, "pointbtn").Visible);
+            Assert.IsTrue(Ui.Get<ToolStripMenuItem>(game, "spillereToolStripMenuItem").Enabled && Ui.Get<ToolStripMenuItem>(game, "pointToolStripMenuItem").Enabled);
+            Assert.IsTrue(Labels.Skip(6).Take(30).All(l => l.Visible));
+
+            // A board file that is gone gives the default board, with its own category names.
+            File.Delete(file);
+            Ui.Click(Ui.Get<Button>(game, "genstartbtn"));
+            Assert.AreEqual("Kategori 1", Labels[0].Text);
+            Assert.AreEqual("Spørgsmål: 100", ((Questions)Labels[6].Tag).Question);
         }
 
         [Test]
@@ -197,6 +220,7 @@ namespace Jeopardy.Tests
 
             Done(q);
             Assert.IsFalse(pictureBox.Controls.Contains(q));
+            Assert.IsTrue(q.IsDisposed);
             for (int i = 0; i < 30; i++)
             {
                 Assert.AreEqual(i != 13, Labels[6 + i].Visible);
@@ -287,8 +311,10 @@ namespace Jeopardy.Tests
             Assert.AreEqual(0, row.Point);
             score.Close();
 
+            // The list outlives the question screen it was shown in.
             Done(Play(6));
             score = Window("pointbtn");
+            Assert.IsFalse(score.Deltagere.IsDisposed);
             Ui.Click(Ui.Get<Button>(row, "jabtn"));
             Assert.AreEqual(200, row.Point);
             Assert.AreEqual("Pos 1", Ui.Get<Label>(row, "Navnlbl").Text);

@@ -293,9 +293,10 @@ namespace Jeopardy
             // follows each question's IsVisible.
             ShowHide(true);
             vctrl.Visible = false;
-            // The finished control is taken off the picture box, and the next click builds a new
-            // one.
+            // The finished control is taken off the picture box and disposed, and the next click
+            // builds a new one.
             pictureBox1.Controls.Remove(vctrl);
+            vctrl.Dispose();
             spillerebtn.Visible = true;
             pointbtn.Visible = true;
             spillereToolStripMenuItem.Enabled = true;
@@ -459,6 +460,7 @@ namespace Jeopardy
         /// </summary>
         private void ShowDefault()
         {
+            akatStr.Clear();
             akatStr.Add("Kategori 1");
             akatStr.Add("Kategori 2");
             akatStr.Add("Kategori 3");
@@ -549,7 +551,8 @@ namespace Jeopardy
 
         /// <summary>
         /// Reads a board file, and a missing file gives the default board. A file that does not
-        /// parse shows a message and returns, keeping the earlier categories and questions.
+        /// parse, or is not a board, shows a message and returns, keeping the earlier categories
+        /// and questions.
         /// Settings the file leaves out keep whatever an earlier load set, since nothing here
         /// resets them.
         /// </summary>
@@ -563,6 +566,16 @@ namespace Jeopardy
                 try
                 {
                     va.Load(aFilename);
+                    // A board names Category1 to Category6 and holds a Question and an Answer in
+                    // each of their Question1 to Question5; any other file is refused the same way.
+                    for (int l = 1; l <= 6; l++)
+                    {
+                        for (int r = 1; r <= 5; r++)
+                        {
+                            if (va.DocumentElement.SelectSingleNode("Category" + l.ToString() + "[@*]/Question" + r.ToString() + "[Question and Answer]") == null)
+                                throw new XmlException();
+                        }
+                    }
                 }
                 catch 
                 {
@@ -697,8 +710,8 @@ namespace Jeopardy
                     }
                 }
 
-                // Category1 to Category6 must all exist and carry at least one attribute, and the
-                // first attribute is the category name. A missing category node throws here.
+                // Category1 to Category6 all exist and carry at least one attribute, as checked
+                // above, and the first attribute is the category name.
                 akatStr.Clear();
                 for (int l = 1; l <= 6; l++)
                 {
@@ -836,13 +849,15 @@ namespace Jeopardy
         }
        
         /// <summary>
-        /// Every load first makes all questions visible again and hides any open question, so a
-        /// reload brings back questions already played. An empty name gives the default board. The
-        /// startup sound plays after the board is filled, using the name the latest file set.
+        /// Every load first closes any open question, as its back button does, and makes all
+        /// questions visible again, so a reload brings back questions already played. An empty name
+        /// gives the default board. The startup sound plays after the board is filled, using the
+        /// name the latest file set.
         /// </summary>
         private void LoadData(string aFilename)
         {
             // load file
+            if (vctrl != null && !vctrl.IsDisposed) vctrl_OnQuestDone();
             ForceShow(true);
             if (aFilename.Length > 0)
             {

@@ -24,7 +24,7 @@ namespace Jeopardy
           }
         }
         public static bool NewVersion() {
-          string updateURI = "http://www.updates.example/download";
+          string updateURI = "https://www.updates.example/download";
           // JEOPARDY_UPDATE_URI, when set, points the update check at another address.
           updateURI = Environment.GetEnvironmentVariable("JEOPARDY_UPDATE_URI") ?? updateURI;
            bool updateDone = false;

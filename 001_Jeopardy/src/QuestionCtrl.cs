@@ -54,8 +54,15 @@ namespace Jeopardy
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The player list belongs to Form1 and is taken out first, so it outlives the question.
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (fDeltagere != null))
+            {
+                Controls.Remove(fDeltagere);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -1,5 +1,5 @@
 // Stand-in for the maker's update library (Tools.AutoUpdate), which is not to be had. It holds
-// only the three calls Program.NewVersion makes, written from them. The update address, http://
+// only the three calls Program.NewVersion makes, written from them. The update address, https://
 // or file://, publishes for each program <name>.version, a text file with the newest version, and
 // beside it that version's installer <name>Setup.exe.
 using System;
