@@ -141,6 +141,18 @@ namespace Jeopardy.Tests
             Ui.Click(Ui.Get<Button>(other, "button1"));
             Assert.AreEqual("Kat 3", other.Kategori);
             Assert.AreEqual(new[] { c.Q1, c.A2, c.Qb3, c.Ab4, c.Q5, c.A5 }, new[] { other.Q1, other.A2, other.Qb3, other.Ab4, other.Q5, other.A5 });
+
+            // A board file or a file that is not XML is refused, and the category stays as it was.
+            string notXml = Path.Combine(dir, "ikke.jpk");
+            File.WriteAllText(notXml, "ikke xml");
+            foreach (string bad in new[] { Path.GetFullPath(Path.Combine(Ui.Data, "Quiz.jpd")), notXml })
+            {
+                Ui.Message = null;
+                Ui.Answer(bad, "OK");
+                Ui.Click(Ui.Get<Button>(other, "button1"));
+                Assert.AreEqual("Filen er ikke en gyldig kategori fil", Ui.Message);
+                Assert.AreEqual("Kat 3", other.Kategori);
+            }
         }
 
         [Test]
@@ -239,6 +251,10 @@ namespace Jeopardy.Tests
             Ui.Answer("Cancel");
             editor.Close();
             Assert.AreEqual("Gem ændringer ?", Ui.Message);
+            Assert.IsFalse(editor.IsDisposed);
+            // Yes with the save dialog cancelled keeps the new board open too.
+            Ui.Answer("Yes", "Cancel");
+            editor.Close();
             Assert.IsFalse(editor.IsDisposed);
 
             Ui.Answer("No");

@@ -63,7 +63,8 @@ namespace Jeopardy.Tests
 
         /// <summary>
         /// Answers the next modal dialogs in turn: a message box by the text of its button, a file
-        /// dialog with a file name, any other dialog (fonts) with its accept button.
+        /// dialog with a file name, any other dialog (fonts) with its accept button, and any dialog
+        /// with "Cancel" by its cancel button.
         /// </summary>
         public static void Answer(params string[] answers)
         {
@@ -77,7 +78,7 @@ namespace Jeopardy.Tests
                     return;
                 }
                 List<Control> controls = Descendants(dialog).ToList();
-                Button button = (Button)dialog.AcceptButton;
+                Button button = (Button)(answers[0] == "Cancel" ? dialog.CancelButton : dialog.AcceptButton);
                 if (dialog.GetType().Name == "MessageBoxForm")
                 {
                     Message = Get<string>(dialog, "msgbox_text");

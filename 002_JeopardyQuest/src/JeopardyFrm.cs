@@ -665,7 +665,8 @@ namespace JeopardyQuest
 		}
 		/// <summary>
 		/// Asks whether to save unsaved changes. Yes saves, using a save dialog if there is no file
-		/// name yet. No closes without saving. Cancel keeps the form open.
+		/// name yet; cancelling that dialog keeps the form open. No closes without saving. Cancel
+		/// keeps the form open.
 		/// </summary>
 		private void JeopardyFrm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
@@ -684,10 +685,11 @@ namespace JeopardyQuest
 								FileName = saveFileDialog1.FileName;
 								SaveFile();
 							}
+							else e.Cancel = true;
 						}
 						else SaveFile();
 					}
-					// Only Cancel stops the close. Yes and No both let it proceed.
+					// Cancel stops the close.
 					if (res == DialogResult.Cancel)
 					{
 						e.Cancel = true;

@@ -810,7 +810,8 @@ namespace JeopardyQuest
 
     /// <summary>
     /// Loads a category file into the boxes. Setting the boxes raises TextChanged wherever the text
-    /// actually changes, so a load that alters anything leaves Modified true.
+    /// actually changes, so a load that alters anything leaves Modified true. Any other file is
+    /// refused with a message before a box changes.
     /// </summary>
     private void button1_Click(object sender, EventArgs e)
     {
@@ -819,7 +820,20 @@ namespace JeopardyQuest
       if (this.openFileDialog1.ShowDialog() != DialogResult.OK || !File.Exists(this.openFileDialog1.FileName))
         return;
       XmlDocument xmlDocument = new XmlDocument();
-      xmlDocument.Load(this.openFileDialog1.FileName);
+      try
+      {
+        xmlDocument.Load(this.openFileDialog1.FileName);
+        for (int index = 1; index <= 5; ++index)
+        {
+          if (xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}[Question and Answer]", (object) index)) == null)
+            throw new XmlException();
+        }
+      }
+      catch (XmlException)
+      {
+        MessageBox.Show("Filen er ikke en gyldig kategori fil");
+        return;
+      }
       // The title is read from the root's first attribute by position, not by name. The save
       // writes DisplayName as the only attribute, so the two agree.
       if (xmlDocument.DocumentElement.Attributes.Count > 0)
