@@ -67,8 +67,6 @@ namespace JeopardyQuest
     private TextBox spb5;
     private bool _modified;
 
-    // Properties
-
     public bool Modified
     {
       get
@@ -337,14 +335,10 @@ namespace JeopardyQuest
       }
     }
 
-    // Constructors
-
     public QuestUC()
     {
       this.InitializeComponent();
     }
-
-    // Methods
 
     protected override void Dispose(bool disposing)
     {
@@ -414,10 +408,10 @@ namespace JeopardyQuest
       this.groupBox2.SuspendLayout();
       this.groupBox1.SuspendLayout();
       this.SuspendLayout();
-      this.panel1.Controls.Add((Control) this.button2);
-      this.panel1.Controls.Add((Control) this.button1);
-      this.panel1.Controls.Add((Control) this.Kat);
-      this.panel1.Controls.Add((Control) this.label1);
+      this.panel1.Controls.Add(this.button2);
+      this.panel1.Controls.Add(this.button1);
+      this.panel1.Controls.Add(this.Kat);
+      this.panel1.Controls.Add(this.label1);
       this.panel1.Dock = DockStyle.Top;
       this.panel1.Location = new System.Drawing.Point(0, 0);
       this.panel1.Name = "panel1";
@@ -449,25 +443,25 @@ namespace JeopardyQuest
       this.label1.TabIndex = 1;
       this.label1.Text = "Kategori overskrift :";
       this.panel2.AutoScroll = true;
-      this.panel2.Controls.Add((Control) this.groupBox5);
-      this.panel2.Controls.Add((Control) this.groupBox4);
-      this.panel2.Controls.Add((Control) this.groupBox3);
-      this.panel2.Controls.Add((Control) this.groupBox2);
-      this.panel2.Controls.Add((Control) this.groupBox1);
-      this.panel2.Controls.Add((Control) this.label4);
-      this.panel2.Controls.Add((Control) this.label3);
+      this.panel2.Controls.Add(this.groupBox5);
+      this.panel2.Controls.Add(this.groupBox4);
+      this.panel2.Controls.Add(this.groupBox3);
+      this.panel2.Controls.Add(this.groupBox2);
+      this.panel2.Controls.Add(this.groupBox1);
+      this.panel2.Controls.Add(this.label4);
+      this.panel2.Controls.Add(this.label3);
       this.panel2.Dock = DockStyle.Fill;
       this.panel2.Location = new System.Drawing.Point(0, 37);
       this.panel2.Name = "panel2";
       this.panel2.Size = new System.Drawing.Size(627, 565);
       this.panel2.TabIndex = 1;
-      this.groupBox5.Controls.Add((Control) this.button11);
-      this.groupBox5.Controls.Add((Control) this.svb5);
-      this.groupBox5.Controls.Add((Control) this.button12);
-      this.groupBox5.Controls.Add((Control) this.spb5);
-      this.groupBox5.Controls.Add((Control) this.label8);
-      this.groupBox5.Controls.Add((Control) this.sv5);
-      this.groupBox5.Controls.Add((Control) this.sp5);
+      this.groupBox5.Controls.Add(this.button11);
+      this.groupBox5.Controls.Add(this.svb5);
+      this.groupBox5.Controls.Add(this.button12);
+      this.groupBox5.Controls.Add(this.spb5);
+      this.groupBox5.Controls.Add(this.label8);
+      this.groupBox5.Controls.Add(this.sv5);
+      this.groupBox5.Controls.Add(this.sp5);
       this.groupBox5.Location = new System.Drawing.Point(17, 450);
       this.groupBox5.Name = "groupBox5";
       this.groupBox5.Size = new System.Drawing.Size(580, 105);
@@ -486,13 +480,13 @@ namespace JeopardyQuest
       this.sp5.Size = new System.Drawing.Size(234, 59);
       this.sp5.TabIndex = 0;
       this.sp5.TextChanged += new EventHandler(this.sp1_TextChanged);
-      this.groupBox4.Controls.Add((Control) this.button9);
-      this.groupBox4.Controls.Add((Control) this.svb4);
-      this.groupBox4.Controls.Add((Control) this.button10);
-      this.groupBox4.Controls.Add((Control) this.spb4);
-      this.groupBox4.Controls.Add((Control) this.label7);
-      this.groupBox4.Controls.Add((Control) this.sv4);
-      this.groupBox4.Controls.Add((Control) this.sp4);
+      this.groupBox4.Controls.Add(this.button9);
+      this.groupBox4.Controls.Add(this.svb4);
+      this.groupBox4.Controls.Add(this.button10);
+      this.groupBox4.Controls.Add(this.spb4);
+      this.groupBox4.Controls.Add(this.label7);
+      this.groupBox4.Controls.Add(this.sv4);
+      this.groupBox4.Controls.Add(this.sp4);
       this.groupBox4.Location = new System.Drawing.Point(17, 345);
       this.groupBox4.Name = "groupBox4";
       this.groupBox4.Size = new System.Drawing.Size(580, 105);
@@ -511,13 +505,13 @@ namespace JeopardyQuest
       this.sp4.Size = new System.Drawing.Size(234, 59);
       this.sp4.TabIndex = 0;
       this.sp4.TextChanged += new EventHandler(this.sp1_TextChanged);
-      this.groupBox3.Controls.Add((Control) this.button7);
-      this.groupBox3.Controls.Add((Control) this.svb3);
-      this.groupBox3.Controls.Add((Control) this.button8);
-      this.groupBox3.Controls.Add((Control) this.spb3);
-      this.groupBox3.Controls.Add((Control) this.label6);
-      this.groupBox3.Controls.Add((Control) this.sv3);
-      this.groupBox3.Controls.Add((Control) this.sp3);
+      this.groupBox3.Controls.Add(this.button7);
+      this.groupBox3.Controls.Add(this.svb3);
+      this.groupBox3.Controls.Add(this.button8);
+      this.groupBox3.Controls.Add(this.spb3);
+      this.groupBox3.Controls.Add(this.label6);
+      this.groupBox3.Controls.Add(this.sv3);
+      this.groupBox3.Controls.Add(this.sp3);
       this.groupBox3.Location = new System.Drawing.Point(17, 240);
       this.groupBox3.Name = "groupBox3";
       this.groupBox3.Size = new System.Drawing.Size(580, 105);
@@ -536,13 +530,13 @@ namespace JeopardyQuest
       this.sp3.Size = new System.Drawing.Size(234, 59);
       this.sp3.TabIndex = 0;
       this.sp3.TextChanged += new EventHandler(this.sp1_TextChanged);
-      this.groupBox2.Controls.Add((Control) this.button5);
-      this.groupBox2.Controls.Add((Control) this.svb2);
-      this.groupBox2.Controls.Add((Control) this.button6);
-      this.groupBox2.Controls.Add((Control) this.spb2);
-      this.groupBox2.Controls.Add((Control) this.label5);
-      this.groupBox2.Controls.Add((Control) this.sv2);
-      this.groupBox2.Controls.Add((Control) this.sp2);
+      this.groupBox2.Controls.Add(this.button5);
+      this.groupBox2.Controls.Add(this.svb2);
+      this.groupBox2.Controls.Add(this.button6);
+      this.groupBox2.Controls.Add(this.spb2);
+      this.groupBox2.Controls.Add(this.label5);
+      this.groupBox2.Controls.Add(this.sv2);
+      this.groupBox2.Controls.Add(this.sp2);
       this.groupBox2.Location = new System.Drawing.Point(17, 135);
       this.groupBox2.Name = "groupBox2";
       this.groupBox2.Size = new System.Drawing.Size(580, 105);
@@ -561,13 +555,13 @@ namespace JeopardyQuest
       this.sp2.Size = new System.Drawing.Size(234, 59);
       this.sp2.TabIndex = 0;
       this.sp2.TextChanged += new EventHandler(this.sp1_TextChanged);
-      this.groupBox1.Controls.Add((Control) this.button4);
-      this.groupBox1.Controls.Add((Control) this.svb1);
-      this.groupBox1.Controls.Add((Control) this.button3);
-      this.groupBox1.Controls.Add((Control) this.spb1);
-      this.groupBox1.Controls.Add((Control) this.label2);
-      this.groupBox1.Controls.Add((Control) this.sv1);
-      this.groupBox1.Controls.Add((Control) this.sp1);
+      this.groupBox1.Controls.Add(this.button4);
+      this.groupBox1.Controls.Add(this.svb1);
+      this.groupBox1.Controls.Add(this.button3);
+      this.groupBox1.Controls.Add(this.spb1);
+      this.groupBox1.Controls.Add(this.label2);
+      this.groupBox1.Controls.Add(this.sv1);
+      this.groupBox1.Controls.Add(this.sp1);
       this.groupBox1.Location = new System.Drawing.Point(17, 30);
       this.groupBox1.Name = "groupBox1";
       this.groupBox1.Size = new System.Drawing.Size(580, 105);
@@ -579,7 +573,7 @@ namespace JeopardyQuest
       this.button3.Name = "button3";
       this.button3.Size = new System.Drawing.Size(26, 21);
       this.button3.TabIndex = 21;
-      this.button3.Tag = (object) "1";
+      this.button3.Tag = "1";
       this.button3.Text = "...";
       this.button3.UseVisualStyleBackColor = true;
       this.button3.Click += new EventHandler(this.button3_Click);
@@ -630,7 +624,7 @@ namespace JeopardyQuest
       this.button4.Name = "button4";
       this.button4.Size = new System.Drawing.Size(26, 21);
       this.button4.TabIndex = 23;
-      this.button4.Tag = (object) "2";
+      this.button4.Tag = "2";
       this.button4.Text = "...";
       this.button4.UseVisualStyleBackColor = true;
       this.button4.Click += new EventHandler(this.button3_Click);
@@ -644,7 +638,7 @@ namespace JeopardyQuest
       this.button5.Name = "button5";
       this.button5.Size = new System.Drawing.Size(26, 21);
       this.button5.TabIndex = 28;
-      this.button5.Tag = (object) "4";
+      this.button5.Tag = "4";
       this.button5.Text = "...";
       this.button5.UseVisualStyleBackColor = true;
       this.button5.Click += new EventHandler(this.button3_Click);
@@ -658,7 +652,7 @@ namespace JeopardyQuest
       this.button6.Name = "button6";
       this.button6.Size = new System.Drawing.Size(26, 21);
       this.button6.TabIndex = 26;
-      this.button6.Tag = (object) "3";
+      this.button6.Tag = "3";
       this.button6.Text = "...";
       this.button6.UseVisualStyleBackColor = true;
       this.button6.Click += new EventHandler(this.button3_Click);
@@ -678,7 +672,7 @@ namespace JeopardyQuest
       this.button7.Name = "button7";
       this.button7.Size = new System.Drawing.Size(26, 21);
       this.button7.TabIndex = 28;
-      this.button7.Tag = (object) "6";
+      this.button7.Tag = "6";
       this.button7.Text = "...";
       this.button7.UseVisualStyleBackColor = true;
       this.button7.Click += new EventHandler(this.button3_Click);
@@ -692,7 +686,7 @@ namespace JeopardyQuest
       this.button8.Name = "button8";
       this.button8.Size = new System.Drawing.Size(26, 21);
       this.button8.TabIndex = 26;
-      this.button8.Tag = (object) "5";
+      this.button8.Tag = "5";
       this.button8.Text = "...";
       this.button8.UseVisualStyleBackColor = true;
       this.button8.Click += new EventHandler(this.button3_Click);
@@ -712,7 +706,7 @@ namespace JeopardyQuest
       this.button9.Name = "button9";
       this.button9.Size = new System.Drawing.Size(26, 21);
       this.button9.TabIndex = 28;
-      this.button9.Tag = (object) "8";
+      this.button9.Tag = "8";
       this.button9.Text = "...";
       this.button9.UseVisualStyleBackColor = true;
       this.button9.Click += new EventHandler(this.button3_Click);
@@ -726,7 +720,7 @@ namespace JeopardyQuest
       this.button10.Name = "button10";
       this.button10.Size = new System.Drawing.Size(26, 21);
       this.button10.TabIndex = 26;
-      this.button10.Tag = (object) "7";
+      this.button10.Tag = "7";
       this.button10.Text = "...";
       this.button10.UseVisualStyleBackColor = true;
       this.button10.Click += new EventHandler(this.button3_Click);
@@ -746,7 +740,7 @@ namespace JeopardyQuest
       this.button11.Name = "button11";
       this.button11.Size = new System.Drawing.Size(26, 21);
       this.button11.TabIndex = 28;
-      this.button11.Tag = (object) "10";
+      this.button11.Tag = "10";
       this.button11.Text = "...";
       this.button11.UseVisualStyleBackColor = true;
       this.button11.Click += new EventHandler(this.button3_Click);
@@ -760,7 +754,7 @@ namespace JeopardyQuest
       this.button12.Name = "button12";
       this.button12.Size = new System.Drawing.Size(26, 21);
       this.button12.TabIndex = 26;
-      this.button12.Tag = (object) "9";
+      this.button12.Tag = "9";
       this.button12.Text = "...";
       this.button12.UseVisualStyleBackColor = true;
       this.button12.Click += new EventHandler(this.button3_Click);
@@ -778,8 +772,8 @@ namespace JeopardyQuest
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.AutoScroll = true;
-      this.Controls.Add((Control) this.panel2);
-      this.Controls.Add((Control) this.panel1);
+      this.Controls.Add(this.panel2);
+      this.Controls.Add(this.panel1);
       this.Name = "QuestUC";
       this.Size = new System.Drawing.Size(627, 602);
       this.panel1.ResumeLayout(false);
@@ -825,7 +819,7 @@ namespace JeopardyQuest
         xmlDocument.Load(this.openFileDialog1.FileName);
         for (int index = 1; index <= 5; ++index)
         {
-          if (xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}[Question and Answer]", (object) index)) == null)
+          if (xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}[Question and Answer]", index)) == null)
             throw new XmlException();
         }
       }
@@ -841,60 +835,53 @@ namespace JeopardyQuest
       // Index 0 matches no case, so only Question1..Question5 are applied.
       for (int index = 0; index <= 5; ++index)
       {
-        XmlNode xmlNode1 = xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}/Question", (object) index));
-        XmlNode xmlNode2 = xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}/Answer", (object) index));
-        XmlNode xmlNode3 = xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}/QuestionPicture", (object) index));
-        XmlNode xmlNode4 = xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}/AnswerPicture", (object) index));
+        XmlNode q = xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}/Question", index));
+        XmlNode a = xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}/Answer", index));
+        XmlNode qpict = xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}/QuestionPicture", index));
+        XmlNode anpict = xmlDocument.DocumentElement.SelectSingleNode(string.Format("Question{0}/AnswerPicture", index));
         // Question and Answer must exist for every slot 1..5, because their InnerText is read
         // directly. A missing picture element leaves that box's current text in place.
         switch (index)
         {
           case 1:
-            this.Q1 = xmlNode1.InnerText;
-            this.A1 = xmlNode2.InnerText;
-            if (xmlNode3 != null)
-              this.QB1 = xmlNode3.InnerText;
-            if (xmlNode4 == null)
-              break;
-            this.Ab1 = xmlNode4.InnerText;
+            this.Q1 = q.InnerText;
+            this.A1 = a.InnerText;
+            if (qpict != null)
+              this.QB1 = qpict.InnerText;
+            if (anpict != null)
+              this.Ab1 = anpict.InnerText;
             break;
           case 2:
-            this.Q2 = xmlNode1.InnerText;
-            this.A2 = xmlNode2.InnerText;
-            if (xmlNode3 != null)
-              this.Qb2 = xmlNode3.InnerText;
-            if (xmlNode4 == null)
-              break;
-            this.Ab2 = xmlNode4.InnerText;
+            this.Q2 = q.InnerText;
+            this.A2 = a.InnerText;
+            if (qpict != null)
+              this.Qb2 = qpict.InnerText;
+            if (anpict != null)
+              this.Ab2 = anpict.InnerText;
             break;
           case 3:
-            this.Q3 = xmlNode1.InnerText;
-            this.A3 = xmlNode2.InnerText;
-            if (xmlNode3 != null)
-              this.Qb3 = xmlNode3.InnerText;
-            if (xmlNode4 == null)
-              break;
-            this.Ab3 = xmlNode4.InnerText;
+            this.Q3 = q.InnerText;
+            this.A3 = a.InnerText;
+            if (qpict != null)
+              this.Qb3 = qpict.InnerText;
+            if (anpict != null)
+              this.Ab3 = anpict.InnerText;
             break;
           case 4:
-            this.Q4 = xmlNode1.InnerText;
-            this.A4 = xmlNode2.InnerText;
-            if (xmlNode3 != null)
-              this.Qb4 = xmlNode3.InnerText;
-            if (xmlNode4 == null)
-              break;
-            this.Ab4 = xmlNode4.InnerText;
+            this.Q4 = q.InnerText;
+            this.A4 = a.InnerText;
+            if (qpict != null)
+              this.Qb4 = qpict.InnerText;
+            if (anpict != null)
+              this.Ab4 = anpict.InnerText;
             break;
           case 5:
-            this.Q5 = xmlNode1.InnerText;
-            this.A5 = xmlNode2.InnerText;
-            if (xmlNode3 != null)
-              this.Qb5 = xmlNode3.InnerText;
-            if (xmlNode4 != null)
-            {
-              this.Ab5 = xmlNode4.InnerText;
-              break;
-            }
+            this.Q5 = q.InnerText;
+            this.A5 = a.InnerText;
+            if (qpict != null)
+              this.Qb5 = qpict.InnerText;
+            if (anpict != null)
+              this.Ab5 = anpict.InnerText;
             break;
         }
       }
@@ -922,72 +909,50 @@ namespace JeopardyQuest
       // Child order within each QuestionN is Question, Answer, QuestionPicture, AnswerPicture.
       for (int index = 1; index <= 5; ++index)
       {
-        XmlElement element1 = xmlDocument.CreateElement("Question" + (object) index);
-        xmlDocument.DocumentElement.AppendChild((XmlNode) element1);
-        XmlElement element2 = xmlDocument.CreateElement("Question");
-        element1.AppendChild((XmlNode) element2);
-        XmlElement element3 = xmlDocument.CreateElement("Answer");
-        element1.AppendChild((XmlNode) element3);
-        XmlElement element4 = xmlDocument.CreateElement("QuestionPicture");
-        element1.AppendChild((XmlNode) element4);
-        XmlElement element5 = xmlDocument.CreateElement("AnswerPicture");
-        element1.AppendChild((XmlNode) element5);
+        XmlElement quest = xmlDocument.CreateElement("Question" + index);
+        xmlDocument.DocumentElement.AppendChild(quest);
+        XmlElement catq = xmlDocument.CreateElement("Question");
+        quest.AppendChild(catq);
+        XmlElement cata = xmlDocument.CreateElement("Answer");
+        quest.AppendChild(cata);
+        XmlElement catqpict = xmlDocument.CreateElement("QuestionPicture");
+        quest.AppendChild(catqpict);
+        XmlElement catanpict = xmlDocument.CreateElement("AnswerPicture");
+        quest.AppendChild(catanpict);
         switch (index)
         {
           case 1:
             // CDATA keeps characters such as < and & in question text as typed, without entity
             // escaping.
-            XmlCDataSection cdataSection1 = xmlDocument.CreateCDataSection(this.Q1);
-            element2.AppendChild((XmlNode) cdataSection1);
-            XmlCDataSection cdataSection2 = xmlDocument.CreateCDataSection(this.A1);
-            element3.AppendChild((XmlNode) cdataSection2);
-            XmlCDataSection cdataSection3 = xmlDocument.CreateCDataSection(this.QB1);
-            element4.AppendChild((XmlNode) cdataSection3);
-            XmlCDataSection cdataSection4 = xmlDocument.CreateCDataSection(this.Ab1);
-            element5.AppendChild((XmlNode) cdataSection4);
-            continue;
+            catq.AppendChild(xmlDocument.CreateCDataSection(this.Q1));
+            cata.AppendChild(xmlDocument.CreateCDataSection(this.A1));
+            catqpict.AppendChild(xmlDocument.CreateCDataSection(this.QB1));
+            catanpict.AppendChild(xmlDocument.CreateCDataSection(this.Ab1));
+            break;
           case 2:
-            XmlCDataSection cdataSection5 = xmlDocument.CreateCDataSection(this.Q2);
-            element2.AppendChild((XmlNode) cdataSection5);
-            XmlCDataSection cdataSection6 = xmlDocument.CreateCDataSection(this.A2);
-            element3.AppendChild((XmlNode) cdataSection6);
-            XmlCDataSection cdataSection7 = xmlDocument.CreateCDataSection(this.Qb2);
-            element4.AppendChild((XmlNode) cdataSection7);
-            XmlCDataSection cdataSection8 = xmlDocument.CreateCDataSection(this.Ab2);
-            element5.AppendChild((XmlNode) cdataSection8);
-            continue;
+            catq.AppendChild(xmlDocument.CreateCDataSection(this.Q2));
+            cata.AppendChild(xmlDocument.CreateCDataSection(this.A2));
+            catqpict.AppendChild(xmlDocument.CreateCDataSection(this.Qb2));
+            catanpict.AppendChild(xmlDocument.CreateCDataSection(this.Ab2));
+            break;
           case 3:
-            XmlCDataSection cdataSection9 = xmlDocument.CreateCDataSection(this.Q3);
-            element2.AppendChild((XmlNode) cdataSection9);
-            XmlCDataSection cdataSection10 = xmlDocument.CreateCDataSection(this.A3);
-            element3.AppendChild((XmlNode) cdataSection10);
-            XmlCDataSection cdataSection11 = xmlDocument.CreateCDataSection(this.Qb3);
-            element4.AppendChild((XmlNode) cdataSection11);
-            XmlCDataSection cdataSection12 = xmlDocument.CreateCDataSection(this.Ab3);
-            element5.AppendChild((XmlNode) cdataSection12);
-            continue;
+            catq.AppendChild(xmlDocument.CreateCDataSection(this.Q3));
+            cata.AppendChild(xmlDocument.CreateCDataSection(this.A3));
+            catqpict.AppendChild(xmlDocument.CreateCDataSection(this.Qb3));
+            catanpict.AppendChild(xmlDocument.CreateCDataSection(this.Ab3));
+            break;
           case 4:
-            XmlCDataSection cdataSection13 = xmlDocument.CreateCDataSection(this.Q4);
-            element2.AppendChild((XmlNode) cdataSection13);
-            XmlCDataSection cdataSection14 = xmlDocument.CreateCDataSection(this.A4);
-            element3.AppendChild((XmlNode) cdataSection14);
-            XmlCDataSection cdataSection15 = xmlDocument.CreateCDataSection(this.Qb4);
-            element4.AppendChild((XmlNode) cdataSection15);
-            XmlCDataSection cdataSection16 = xmlDocument.CreateCDataSection(this.Ab4);
-            element5.AppendChild((XmlNode) cdataSection16);
-            continue;
+            catq.AppendChild(xmlDocument.CreateCDataSection(this.Q4));
+            cata.AppendChild(xmlDocument.CreateCDataSection(this.A4));
+            catqpict.AppendChild(xmlDocument.CreateCDataSection(this.Qb4));
+            catanpict.AppendChild(xmlDocument.CreateCDataSection(this.Ab4));
+            break;
           case 5:
-            XmlCDataSection cdataSection17 = xmlDocument.CreateCDataSection(this.Q5);
-            element2.AppendChild((XmlNode) cdataSection17);
-            XmlCDataSection cdataSection18 = xmlDocument.CreateCDataSection(this.A5);
-            element3.AppendChild((XmlNode) cdataSection18);
-            XmlCDataSection cdataSection19 = xmlDocument.CreateCDataSection(this.Qb5);
-            element4.AppendChild((XmlNode) cdataSection19);
-            XmlCDataSection cdataSection20 = xmlDocument.CreateCDataSection(this.Ab5);
-            element5.AppendChild((XmlNode) cdataSection20);
-            continue;
-          default:
-            continue;
+            catq.AppendChild(xmlDocument.CreateCDataSection(this.Q5));
+            cata.AppendChild(xmlDocument.CreateCDataSection(this.A5));
+            catqpict.AppendChild(xmlDocument.CreateCDataSection(this.Qb5));
+            catanpict.AppendChild(xmlDocument.CreateCDataSection(this.Ab5));
+            break;
         }
       }
       xmlDocument.Save(this.saveFileDialog1.FileName);
