@@ -85,7 +85,7 @@ namespace Jeopardy
             this.jabtn.Size = new System.Drawing.Size(29, 22);
             this.jabtn.TabIndex = 6;
             this.jabtn.UseVisualStyleBackColor = true;
-            this.jabtn.Click += new System.EventHandler(this.button1_Click);
+            this.jabtn.Click += new System.EventHandler(this.jabtn_Click);
             // 
             // nejbtn
             // 
@@ -96,7 +96,7 @@ namespace Jeopardy
             this.nejbtn.Size = new System.Drawing.Size(29, 22);
             this.nejbtn.TabIndex = 7;
             this.nejbtn.UseVisualStyleBackColor = true;
-            this.nejbtn.Click += new System.EventHandler(this.button2_Click);
+            this.nejbtn.Click += new System.EventHandler(this.nejbtn_Click);
             // 
             // delbtn
             // 
@@ -108,7 +108,7 @@ namespace Jeopardy
             this.delbtn.Size = new System.Drawing.Size(17, 17);
             this.delbtn.TabIndex = 8;
             this.delbtn.UseVisualStyleBackColor = true;
-            this.delbtn.Click += new System.EventHandler(this.button3_Click);
+            this.delbtn.Click += new System.EventHandler(this.delbtn_Click);
             // 
             // DeltagerUC
             // 

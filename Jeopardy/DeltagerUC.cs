@@ -131,7 +131,7 @@ namespace Jeopardy
                 UpdateFontAndColor();
             }
         }
-        private void button3_Click(object sender, EventArgs e)
+        private void delbtn_Click(object sender, EventArgs e)
         {
             if (OnDeltagerDelete != null)
             {
@@ -158,7 +158,7 @@ namespace Jeopardy
             ((System.Media.SoundPlayer)sender).Play();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void jabtn_Click(object sender, EventArgs e)
         {
             // Starts empty: an OnRigtig handler must set Question (and Lyd) for the answer to
             // count. With no handler, or a null Question, the score is left alone but
@@ -191,7 +191,7 @@ namespace Jeopardy
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void nejbtn_Click(object sender, EventArgs e)
         {
             PointClass pc = new PointClass();
             if (OnForkert != null)

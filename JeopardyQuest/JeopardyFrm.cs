@@ -916,7 +916,7 @@ namespace JeopardyQuest
 		/// copied into the lyde folder unless one of the same name is already there, and only the
 		/// file name is stored.
 		/// </summary>
-		private void button5_Click(object sender, System.EventArgs e)
+		private void opstartbtn_Click(object sender, System.EventArgs e)
 		{
 			TextBox tb = null;
 			
@@ -955,7 +955,7 @@ namespace JeopardyQuest
 		/// Shared play handler for the sound fields. It plays only when the named file exists in
 		/// the lyde folder.
 		/// </summary>
-		private void button5_Click_1(object sender, System.EventArgs e)
+		private void opstartpbtn_Click(object sender, System.EventArgs e)
 		{
 			TextBox tb = null;
 			
@@ -1712,7 +1712,7 @@ namespace JeopardyQuest
 			this.opstartpbtn.TabIndex = 26;
 			this.toolTip1.SetToolTip(this.opstartpbtn, "Afspil...");
 			this.opstartpbtn.UseVisualStyleBackColor = true;
-			this.opstartpbtn.Click += new System.EventHandler(this.button5_Click_1);
+			this.opstartpbtn.Click += new System.EventHandler(this.opstartpbtn_Click);
 			// 
 			// button4
 			// 
@@ -1733,7 +1733,7 @@ namespace JeopardyQuest
 			this.opstartbtn.TabIndex = 24;
 			this.opstartbtn.Text = "...";
 			this.opstartbtn.UseVisualStyleBackColor = true;
-			this.opstartbtn.Click += new System.EventHandler(this.button5_Click);
+			this.opstartbtn.Click += new System.EventHandler(this.opstartbtn_Click);
 			// 
 			// opstarttb
 			// 
@@ -1787,7 +1787,7 @@ namespace JeopardyQuest
 			this.rigtigpbtn.TabIndex = 30;
 			this.toolTip1.SetToolTip(this.rigtigpbtn, "Afspil...");
 			this.rigtigpbtn.UseVisualStyleBackColor = true;
-			this.rigtigpbtn.Click += new System.EventHandler(this.button5_Click_1);
+			this.rigtigpbtn.Click += new System.EventHandler(this.opstartpbtn_Click);
 			// 
 			// rigtigbtn
 			// 
@@ -1798,7 +1798,7 @@ namespace JeopardyQuest
 			this.rigtigbtn.TabIndex = 29;
 			this.rigtigbtn.Text = "...";
 			this.rigtigbtn.UseVisualStyleBackColor = true;
-			this.rigtigbtn.Click += new System.EventHandler(this.button5_Click);
+			this.rigtigbtn.Click += new System.EventHandler(this.opstartbtn_Click);
 			// 
 			// rigtigtb
 			// 
@@ -1828,7 +1828,7 @@ namespace JeopardyQuest
 			this.forkertpbtn.TabIndex = 34;
 			this.toolTip1.SetToolTip(this.forkertpbtn, "Afspil...");
 			this.forkertpbtn.UseVisualStyleBackColor = true;
-			this.forkertpbtn.Click += new System.EventHandler(this.button5_Click_1);
+			this.forkertpbtn.Click += new System.EventHandler(this.opstartpbtn_Click);
 			// 
 			// forkertbtn
 			// 
@@ -1839,7 +1839,7 @@ namespace JeopardyQuest
 			this.forkertbtn.TabIndex = 33;
 			this.forkertbtn.Text = "...";
 			this.forkertbtn.UseVisualStyleBackColor = true;
-			this.forkertbtn.Click += new System.EventHandler(this.button5_Click);
+			this.forkertbtn.Click += new System.EventHandler(this.opstartbtn_Click);
 			// 
 			// forkerttb
 			// 
@@ -1869,7 +1869,7 @@ namespace JeopardyQuest
 			this.tisekpbtn.TabIndex = 38;
 			this.toolTip1.SetToolTip(this.tisekpbtn, "Afspil...");
 			this.tisekpbtn.UseVisualStyleBackColor = true;
-			this.tisekpbtn.Click += new System.EventHandler(this.button5_Click_1);
+			this.tisekpbtn.Click += new System.EventHandler(this.opstartpbtn_Click);
 			// 
 			// tisekbtn
 			// 
@@ -1880,7 +1880,7 @@ namespace JeopardyQuest
 			this.tisekbtn.TabIndex = 37;
 			this.tisekbtn.Text = "...";
 			this.tisekbtn.UseVisualStyleBackColor = true;
-			this.tisekbtn.Click += new System.EventHandler(this.button5_Click);
+			this.tisekbtn.Click += new System.EventHandler(this.opstartbtn_Click);
 			// 
 			// tisektb
 			// 
@@ -1910,7 +1910,7 @@ namespace JeopardyQuest
 			this.timeoutpbtn.TabIndex = 42;
 			this.toolTip1.SetToolTip(this.timeoutpbtn, "Afspil...");
 			this.timeoutpbtn.UseVisualStyleBackColor = true;
-			this.timeoutpbtn.Click += new System.EventHandler(this.button5_Click_1);
+			this.timeoutpbtn.Click += new System.EventHandler(this.opstartpbtn_Click);
 			// 
 			// timeoutbtn
 			// 
@@ -1921,7 +1921,7 @@ namespace JeopardyQuest
 			this.timeoutbtn.TabIndex = 41;
 			this.timeoutbtn.Text = "...";
 			this.timeoutbtn.UseVisualStyleBackColor = true;
-			this.timeoutbtn.Click += new System.EventHandler(this.button5_Click);
+			this.timeoutbtn.Click += new System.EventHandler(this.opstartbtn_Click);
 			// 
 			// timeouttb
 			// 
