@@ -216,7 +216,7 @@ namespace JeopardyQuest
 							// Pictures are optional. When the element is absent, the control keeps
 							// its previous picture value instead of being cleared.
 							if (qpict != null)
-								questuc.QB1 = qpict.InnerText;
+								questuc.Qb1 = qpict.InnerText;
 							if (anpict != null)
 								questuc.Ab1 = anpict.InnerText;
 							break;
@@ -474,7 +474,7 @@ namespace JeopardyQuest
 							catq.AppendChild(cdata);
 							cdata2 = xDoc.CreateCDataSection(questuc.A1);
 							cata.AppendChild(cdata2);
-							cdata3 = xDoc.CreateCDataSection(questuc.QB1);
+							cdata3 = xDoc.CreateCDataSection(questuc.Qb1);
 							catqpict.AppendChild(cdata3);
 							cdata4 = xDoc.CreateCDataSection(questuc.Ab1);
 							catanpict.AppendChild(cdata4);

@@ -215,7 +215,7 @@ namespace JeopardyQuest
     /// Picture boxes hold a file name that is looked up in the billeder folder. The "..." buttons
     /// fill them with the bare name of the chosen file.
     /// </summary>
-    public string QB1
+    public string Qb1
     {
       get
       {
@@ -847,7 +847,7 @@ namespace JeopardyQuest
             this.Q1 = q.InnerText;
             this.A1 = a.InnerText;
             if (qpict != null)
-              this.QB1 = qpict.InnerText;
+              this.Qb1 = qpict.InnerText;
             if (anpict != null)
               this.Ab1 = anpict.InnerText;
             break;
@@ -926,7 +926,7 @@ namespace JeopardyQuest
             // escaping.
             catq.AppendChild(xmlDocument.CreateCDataSection(this.Q1));
             cata.AppendChild(xmlDocument.CreateCDataSection(this.A1));
-            catqpict.AppendChild(xmlDocument.CreateCDataSection(this.QB1));
+            catqpict.AppendChild(xmlDocument.CreateCDataSection(this.Qb1));
             catanpict.AppendChild(xmlDocument.CreateCDataSection(this.Ab1));
             break;
           case 2:

@@ -225,7 +225,7 @@ namespace Jeopardy.Tests
             loaded.LoadFile();
             Assert.IsFalse(loaded.Modified);
             Assert.AreEqual("Fredagsquiz", Ui.Get<TextBox>(loaded, "titel").Text);
-            string[] fields = { "Kategori", "Q1", "Q2", "Q3", "Q4", "Q5", "A1", "A2", "A3", "A4", "A5", "QB1", "Qb2", "Qb3", "Qb4", "Qb5", "Ab1", "Ab2", "Ab3", "Ab4", "Ab5" };
+            string[] fields = { "Kategori", "Q1", "Q2", "Q3", "Q4", "Q5", "A1", "A2", "A3", "A4", "A5", "Qb1", "Qb2", "Qb3", "Qb4", "Qb5", "Ab1", "Ab2", "Ab3", "Ab4", "Ab5" };
             for (int n = 1; n <= 6; n++)
             {
                 foreach (string field in fields)
